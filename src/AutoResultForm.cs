@@ -102,7 +102,7 @@ namespace GenericInterfaceSimulationStub
         /// <param name="e"></param>
         private void buttonStop_Click(object sender, EventArgs e)
         {
-            // Stopped is the only choice that PromptForAutoResult turns into a replacement result.
+            // Like Error, PromptForAutoResult turns this choice into a replacement result.
             this.result = ActivityResult.Stopped;
             this.messageText = this.textBoxStop.Text;
             Close();

@@ -114,7 +114,7 @@ namespace GenericInterfaceSimulationStub
             // DetectorReadyForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(431, 163);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.textBoxException);

@@ -114,7 +114,7 @@ namespace GenericInterfaceSimulationStub
             // SetupResultForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(428, 174);
             this.Controls.Add(this.textBoxStop);
             this.Controls.Add(this.buttonStop);

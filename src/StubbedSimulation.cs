@@ -156,7 +156,7 @@ namespace GenericInterfaceSimulationStub
                 // Was there actually one?
                 if (newResult != null)
                 {
-                    // Only a Stopped choice replaces the map result. An exception chosen in the
+                    // Any choice but Success replaces the map result. An exception chosen in the
                     // dialog propagates out of Execute instead.
                     result = newResult;
                 }
@@ -350,9 +350,8 @@ namespace GenericInterfaceSimulationStub
                 throw form.Exception;
             }
 
-            // Any other choice, including Error, returns null, and Execute then keeps the
-            // generated map result.
-            if (form.Result == ActivityResult.Stopped)
+            // Success returns null, and Execute then keeps the generated map result.
+            if (form.Result != ActivityResult.Success)
             {
                 return new AutomationActivityResult(form.Result, customParameters, form.MessageText);
             }
