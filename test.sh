@@ -3,9 +3,9 @@
 # Xvfb: once with tests/App.config, then each configuration's own tests with that configuration.
 set -euo pipefail
 cd "$(dirname "$0")"
-if ! dpkg -s mono-complete libgdiplus xvfb > /dev/null 2>&1; then
+if ! dpkg -s mono-complete libgdiplus xvfb xauth > /dev/null 2>&1; then
     apt-get update
-    DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete libgdiplus xvfb
+    DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete libgdiplus xvfb xauth
 fi
 dotnet build
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
