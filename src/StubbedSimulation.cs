@@ -179,6 +179,7 @@ namespace GenericInterfaceSimulationStub
             {
                 // Black background.
                 using (Graphics g = Graphics.FromImage(image))
+                using (Font font = new Font(FontFamily.GenericSansSerif, 18F))
                 {
                     g.FillRectangle(Brushes.Black, 0, 0, image.Width, image.Height);
 
@@ -196,13 +197,13 @@ namespace GenericInterfaceSimulationStub
                     // A heading.
                     g.DrawString(String.Format("DataTag: \"{0}\", Slice: {1}, Row: {2}, Column: {3}",
                         dataTag, slice, row, column),
-                        new Font(FontFamily.GenericSansSerif, 18F), Brushes.White, 0F, 0F);
+                        font, Brushes.White, 0F, 0F);
                 }
 
                 // Save to a file.
-                string filename = Path.GetTempFileName() + ".tiff";
-                // GetTempFileName yields a unique name, and adding the extension gives each tile
-                // its own TIFF path. The bitmap is disposed when the using block ends, so the
+                string filename = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".tiff");
+                // GetRandomFileName yields a unique name without creating a file, so each tile
+                // leaves only its own TIFF. The bitmap is disposed when the using block ends, so the
                 // descriptor carries only the path.
                 image.Save(filename, System.Drawing.Imaging.ImageFormat.Tiff);
 
@@ -228,6 +229,7 @@ namespace GenericInterfaceSimulationStub
             {
                 // Black background.
                 using (Graphics g = Graphics.FromImage(image))
+                using (Font font = new Font(FontFamily.GenericSansSerif, 18F))
                 {
                     g.FillRectangle(Brushes.Black, 0, 0, image.Width, image.Height);
 
@@ -243,11 +245,11 @@ namespace GenericInterfaceSimulationStub
                     // A heading.
                     g.DrawString(String.Format("DataTag: \"{0}\", Slice: {1}, Row: {2}, Column: {3}",
                         dataTag, slice, row, column),
-                        new Font(FontFamily.GenericSansSerif, 18F), Brushes.White, 0F, 0F);
+                        font, Brushes.White, 0F, 0F);
                 }
 
                 // Save to a file.
-                string filename = Path.GetTempFileName() + ".tiff";
+                string filename = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".tiff");
                 image.Save(filename, System.Drawing.Imaging.ImageFormat.Tiff);
 
                 // Build image descriptor.
@@ -455,6 +457,7 @@ namespace GenericInterfaceSimulationStub
 
         public void Dispose()
         {
+            executeEvent.Close();
         }
 
         #endregion
