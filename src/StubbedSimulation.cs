@@ -270,12 +270,12 @@ namespace GenericInterfaceSimulationStub
             // x lies in [0, width) and cx in [0, width - x), so the rectangle never extends past
             // the image. For example, width 1320 and x 1000 give cx below 320. Either size may
             // round to 0, which gives an ellipse that draws nothing.
-            int x = (int)(rand.NextDouble() * (double)width);
-            int cx = (int)(rand.NextDouble() * (double)(width - x));
+            int x = (int)(rand.NextDouble() * width);
+            int cx = (int)(rand.NextDouble() * (width - x));
 
             // The same bounds apply vertically, with height 1210.
-            int y = (int)(rand.NextDouble() * (double)height);
-            int cy = (int)(rand.NextDouble() * (double)(height - y));
+            int y = (int)(rand.NextDouble() * height);
+            int cy = (int)(rand.NextDouble() * (height - y));
 
             return new Rectangle(x, y, cx, cy);
         }
