@@ -185,14 +185,14 @@ namespace GenericInterfaceSimulationStub
 
                     // Blue, Red and Green match the legend entries, so each ellipse maps to an
                     // element name.
-                    Rectangle rand = RandomRectangle(image.Width, image.Height);
-                    g.FillEllipse(Brushes.Blue, rand);
+                    Rectangle ellipse = RandomRectangle(image.Width, image.Height);
+                    g.FillEllipse(Brushes.Blue, ellipse);
 
-                    rand = RandomRectangle(image.Width, image.Height);
-                    g.FillEllipse(Brushes.Red, rand);
+                    ellipse = RandomRectangle(image.Width, image.Height);
+                    g.FillEllipse(Brushes.Red, ellipse);
 
-                    rand = RandomRectangle(image.Width, image.Height);
-                    g.FillEllipse(Brushes.Green, rand);
+                    ellipse = RandomRectangle(image.Width, image.Height);
+                    g.FillEllipse(Brushes.Green, ellipse);
 
                     // A heading.
                     g.DrawString(String.Format("DataTag: \"{0}\", Slice: {1}, Row: {2}, Column: {3}",
@@ -233,14 +233,14 @@ namespace GenericInterfaceSimulationStub
                 {
                     g.FillRectangle(Brushes.Black, 0, 0, image.Width, image.Height);
 
-                    Rectangle rand = RandomRectangle(image.Width, image.Height);
-                    g.FillEllipse(Brushes.Gray, rand);
+                    Rectangle ellipse = RandomRectangle(image.Width, image.Height);
+                    g.FillEllipse(Brushes.Gray, ellipse);
 
-                    rand = RandomRectangle(image.Width, image.Height);
-                    g.FillEllipse(Brushes.LightGray, rand);
+                    ellipse = RandomRectangle(image.Width, image.Height);
+                    g.FillEllipse(Brushes.LightGray, ellipse);
 
-                    rand = RandomRectangle(image.Width, image.Height);
-                    g.FillEllipse(Brushes.DarkGray, rand);
+                    ellipse = RandomRectangle(image.Width, image.Height);
+                    g.FillEllipse(Brushes.DarkGray, ellipse);
 
                     // A heading.
                     g.DrawString(String.Format("DataTag: \"{0}\", Slice: {1}, Row: {2}, Column: {3}",
