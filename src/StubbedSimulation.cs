@@ -208,9 +208,7 @@ namespace GenericInterfaceSimulationStub
                 image.Save(filename, System.Drawing.Imaging.ImageFormat.Tiff);
 
                 // Build image descriptor.
-                ImageDescriptor desc = new ImageDescriptor { ImageTitle = dataTag, Filename = filename, Legend = legend };
-
-                return desc;
+                return new ImageDescriptor { ImageTitle = dataTag, Filename = filename, Legend = legend };
             }
         }
 
@@ -253,9 +251,7 @@ namespace GenericInterfaceSimulationStub
                 image.Save(filename, System.Drawing.Imaging.ImageFormat.Tiff);
 
                 // Build image descriptor.
-                ImageDescriptor desc = new ImageDescriptor { ImageTitle = dataTag, Filename = filename };
-
-                return desc;
+                return new ImageDescriptor { ImageTitle = dataTag, Filename = filename };
             }
         }
 
